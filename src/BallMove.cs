@@ -13,8 +13,9 @@ public class BallMove : MonoBehaviour {
 
 	void Start () {
         getValueRefrence = GameObject.FindGameObjectWithTag("Gloves");
-		// Each force is drawn once, when the ball spawns, so later changes to the ranges only
-		// affect balls spawned after them.
+		// Each force is drawn once, when the ball spawns, so the ranges are first set for the
+		// current score.
+		Update();
 		GetComponent<Rigidbody>().AddForce(-transform.forward * Random.Range(forwardRangeDown, forwardRangeUp));  //FootBall force for forward..
         GetComponent<Rigidbody>().AddForce(transform.up * Random.Range(upwardRangeDown, upwardRangeUp));  //FootBall force for Upward..
 		GetComponent<Rigidbody>().AddForce(transform.right * Random.Range(rightDownRange, rightUpRange));  //FootBall force for Right..

@@ -40,7 +40,7 @@ public class CollisionWithNetGoal : MonoBehaviour {
 
 			// Setting the duration restarts the shake; a second goal during a shake just resets it
 			// to 0.1 seconds.
-			CameraShake.GetComponent<CameraShake> ().shakeDuration = 0.1f;
+			CameraShake.GetComponent<CameraShaker2> ().shakeTimer = 0.1f;
 
 		
 		}

@@ -397,7 +397,7 @@ public class GameManager : MonoBehaviour {
 		}
 
 		// The interstitial is requested on every restart, after the reload has been queued.
-		AdmobMIRETRA_Interstitial._showInterstitialImmediately ();
+		AdmobVNTIS_Interstitial._showInterstitialImmediately ();
 	}
 
 	/// <summary>

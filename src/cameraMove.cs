@@ -14,10 +14,7 @@ public class cameraMove : MonoBehaviour {
 	
 	}
 
-	/// <summary>
-	/// Left empty, so calling it from a button has no effect.
-	/// </summary>
 	public void playAnim(){
-
+		anim.Play ();
 	}
 }
