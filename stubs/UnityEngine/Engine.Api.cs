@@ -10,7 +10,6 @@ namespace UnityEngine
 	{
 		public static float timeScale = 1f;
 		public static float deltaTime { get; internal set; }
-		public static float time { get { return (float)Engine.now; } }
 		public static float fixedDeltaTime = 0.02f;
 	}
 

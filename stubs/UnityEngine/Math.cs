@@ -20,7 +20,6 @@ namespace UnityEngine
 
 		public Vector3 (float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-		public static Vector3 zero { get { return new Vector3 (0f, 0f, 0f); } }
 		public static Vector3 forward { get { return new Vector3 (0f, 0f, 1f); } }
 		public static Vector3 up { get { return new Vector3 (0f, 1f, 0f); } }
 		public static Vector3 right { get { return new Vector3 (1f, 0f, 0f); } }
@@ -93,11 +92,10 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>Nothing is drawn, so a rectangle keeps nothing.</summary>
 	public struct Rect
 	{
-		public float x, y, width, height;
-
-		public Rect (float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+		public Rect (float x, float y, float width, float height) { }
 	}
 
 	/// <summary>Only named by MaterialMeshes; no member of it is called.</summary>
