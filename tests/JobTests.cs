@@ -1,5 +1,4 @@
 using com.ootii.Collections;
-using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.UI.Extensions;
