@@ -31,7 +31,7 @@ namespace UnityEngine
 		public static string loadedLevelName { get { return Engine.sceneIndex < 0 ? "" : Engine.scenes [Engine.sceneIndex].Key; } }
 
 		/// <summary>The scene is replaced at the end of the frame.</summary>
-		public static void LoadLevel (string name) { LoadLevel (Engine.scenes.FindIndex (s => s.Key == name), name); }
+		public static void LoadLevel (string name) { LoadLevel (Engine.SceneIndex (name), name); }
 		public static void LoadLevel (int index) { LoadLevel (index, "#" + index); }
 
 		static void LoadLevel (int index, string name)

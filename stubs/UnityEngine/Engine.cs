@@ -44,13 +44,15 @@ namespace UnityEngine
 		/// <summary>Loads the named scene now, in place of the current one.</summary>
 		public static bool Load (string name)
 		{
-			int index = scenes.FindIndex (s => s.Key == name);
+			int index = SceneIndex (name);
 			if (index < 0)
 				Print ("no scene is called " + name);
 			else
 				Switch (index);
 			return index >= 0;
 		}
+
+		internal static int SceneIndex (string name) { return scenes.FindIndex (s => s.Key == name); }
 
 		/// <summary>Takes a built object out of the scene, to be used as a prefab.</summary>
 		public static GameObject Prefab (GameObject go)
@@ -182,14 +184,13 @@ namespace UnityEngine
 				Call (m, message);
 		}
 
-		static readonly Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
+		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo> ();
 
 		static void Call (Component c, string name)
 		{
 			MethodInfo mi;
-			string key = c.GetType ().FullName + "." + name;
-			if (!methods.TryGetValue (key, out mi))
-				methods [key] = mi = c.GetType ().GetMethod (name, anyInstance, null, Type.EmptyTypes, null);
+			if (!methods.TryGetValue ((c.GetType (), name), out mi))
+				methods [(c.GetType (), name)] = mi = c.GetType ().GetMethod (name, anyInstance, null, Type.EmptyTypes, null);
 			Call (c, mi, new object[0]);
 		}
 
