@@ -2,7 +2,6 @@
 // registry serves: it moves its object along its waypoints at speed units a second, straight
 // from point to point and facing the way it goes, with a tween of the DOTween replacement. The
 // tween is dropped when the end is reached.
-using System.Collections;
 using DG.Tweening;
 using UnityEngine;
 
@@ -40,18 +39,10 @@ namespace SWS
 			}
 		}
 
-		/// <summary>Holds the tween; for seconds above 0 it goes on by itself after that long.</summary>
+		/// <summary>Holds the tween until Resume.</summary>
 		public void Pause (float seconds)
 		{
 			tween.playing = false;
-			if (seconds > 0f)
-				StartCoroutine (ResumeAfter (seconds));
-		}
-
-		IEnumerator ResumeAfter (float seconds)
-		{
-			yield return new WaitForSeconds (seconds);
-			Resume ();
 		}
 
 		public void Resume ()

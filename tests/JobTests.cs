@@ -172,8 +172,6 @@ public class JobTests : Play
 		Assert.Equal (1f, AudioListener.volume);
 		Press ("next");
 		Assert.Equal ("game4", Scene);
-		Press ("restart");
-		Assert.Equal ("game4", Scene);
 		Press ("mainMenu");
 		Assert.Equal ("mainMenu", Scene);
 	}

@@ -86,8 +86,11 @@ public class RuleTests : Play
 		Press ("btnSound");
 		Assert.Equal (1f, AudioListener.volume);
 		Assert.True (Shown ("SoundOn") && !Shown ("SoundOff"));
+		Press ("btnPause");
 		Press ("btnRestart");
+		Engine.Frame ();
 		Assert.Equal ("Season3", Scene);
+		Assert.Equal (1f, Time.timeScale);
 		Assert.Contains ("AdMob interstitial", Printed);
 		Press ("btnMenu");
 		Assert.Equal ("Home", Scene);
@@ -145,6 +148,7 @@ public class RuleTests : Play
 		Press ("next");
 		Assert.Equal ("mainMenu", Scene);
 		Load ("game1");
+		Engine.Frame ();
 		Press ("pause");
 		Press ("restart");
 		Assert.Equal ("game1", Scene);
