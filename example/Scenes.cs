@@ -56,7 +56,6 @@ public static class Scenes
 	static void OldLevel ()
 	{
 		cameraObject intro = Pitch ();
-		intro.levelCheck = new GameObject ("LevelCheck");
 		Fill (intro.levelCheck.AddComponent<checkLevel> ());
 		GameObject hud = new GameObject ("Hud");
 		Fill (hud.AddComponent<ButtonCode> ());
@@ -68,7 +67,6 @@ public static class Scenes
 	static void SeasonLevel ()
 	{
 		cameraObject intro = Pitch ();
-		intro.levelCheck = new GameObject ("LevelCheck");
 		Text ("txtLevel", "Level");
 		Text ("txtTarget", "Target");
 		GameManager manager = new GameObject ("GameManager").AddComponent<GameManager> ();
@@ -78,7 +76,7 @@ public static class Scenes
 		Fill (intro);
 	}
 
-	/// <summary>The pitch both kinds of level share: intro, camera, gloves, net, boundary, kicker and spawner.</summary>
+	/// <summary>The pitch both kinds of level share: intro, camera, gloves, net, boundary, kicker, spawner and level check.</summary>
 	static cameraObject Pitch ()
 	{
 		cameraObject intro = new GameObject ("Intro").AddComponent<cameraObject> ();
@@ -122,6 +120,7 @@ public static class Scenes
 		spin.rotation = 360;
 		intro.playerSpawner = new GameObject ("PlayerSpawner");
 		intro.playerSpawner.AddComponent<spawnerPlayer> ().spawn = Engine.Prefab (kicker);
+		intro.levelCheck = new GameObject ("LevelCheck");
 		return intro;
 	}
 
