@@ -47,11 +47,11 @@ public class checkLevel : MonoBehaviour
             // Freezing time stops physics and scaled-time motion so the counters settle. Update
             // keeps running, so this block repeats every frame while the panel is shown.
             Time.timeScale = 0;
-            // levelKey is then set to this scene's number, not to the highest level reached, so
-            // finishing game1 after game10 stores 1.
+            // levelKey keeps the highest level completed, so finishing game1 after game10 leaves
+            // it at 10.
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 1);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 1));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -72,7 +72,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 2);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 2));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -85,7 +85,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 3);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 3));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -100,7 +100,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 4);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 4));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -113,7 +113,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 5);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 5));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -128,7 +128,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 6);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 6));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -136,14 +136,14 @@ public class checkLevel : MonoBehaviour
 
             gameOverPanel.SetActive(true);
         }
-        // game7 stores levelKey 7, which does not pass seasonLock's greater-than-7 test, so season
-        // two stays locked after this level.
+        // game7 stores levelKey 7, which does not pass seasonLock's greater-than-7 test, so this
+        // level alone does not unlock season two.
         if (Application.loadedLevelName == "game7" && collisionWithGloves.gameObject.GetComponent<CollisionWithGloves>().playerPoints == 25 && goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter < 5)
         {
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 7);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 7));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -159,7 +159,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 8);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 8));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -172,7 +172,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 9);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 9));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -189,7 +189,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 10);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 10));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -202,7 +202,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 11);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 11));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -216,7 +216,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 12);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 12));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -229,7 +229,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 13);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 13));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -243,7 +243,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 14);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 14));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -257,7 +257,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 15);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 15));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -272,7 +272,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 16);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 16));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -285,7 +285,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 17);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 17));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -299,7 +299,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 18);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 18));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -312,7 +312,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 19);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 19));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -327,7 +327,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 20);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 20));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -340,7 +340,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 21);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 21));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -354,7 +354,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 22);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 22));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -367,7 +367,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 23);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 23));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -381,7 +381,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 24);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 24));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {
@@ -395,7 +395,7 @@ public class checkLevel : MonoBehaviour
             Time.timeScale = 0;
             levelCompletePanel.SetActive(true);
             //Show Done
-            PlayerPrefs.SetInt("levelKey", 25);
+            PlayerPrefs.SetInt("levelKey", Mathf.Max(PlayerPrefs.GetInt("levelKey"), 25));
         }
         else if (goalNet.gameObject.GetComponent<CollisionWithNetGoal>().missCatchCounter == 25)
         {

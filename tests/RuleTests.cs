@@ -108,6 +108,11 @@ public class RuleTests : Play
 			Assert.Equal (n == 2 ? 0 : n, PlayerPrefs.GetInt ("levelKey"));
 			PlayerPrefs.DeleteAll ();
 		}
+		PlayerPrefs.SetInt ("levelKey", 10);
+		Kickoff ("game1");
+		Get<CollisionWithGloves> ("Gloves").playerPoints = 25;
+		Engine.Frame ();
+		Assert.Equal (10, PlayerPrefs.GetInt ("levelKey"));
 		Kickoff ("game2");
 		Get<CollisionWithNetGoal> ("GoalNet").missCatchCounter = 24;
 		Engine.Frame ();

@@ -110,6 +110,11 @@ namespace UnityEngine
 			return value < min ? min : value > max ? max : value;
 		}
 
+		public static int Max (int a, int b)
+		{
+			return a > b ? a : b;
+		}
+
 		/// <summary>
 		/// Eases current toward target like a critically damped spring that settles in about
 		/// smoothTime seconds, over this step's Time.deltaTime.
