@@ -23,8 +23,8 @@ public class CameraShaker2 : MonoBehaviour {
 		// While shaking, the camera is jolted on x only, by up to shakeAmount each frame. Once the
 		// timer runs out, it is put back at a fixed position every frame.
 		if (shakeTimer > 0) {
-			Vector3 shkaePos = UnityEngine.Random.insideUnitCircle * shakeAmount;
-			transform.position = new Vector3 (transform.position.x + shkaePos.x, transform.position.y, transform.position.z);
+			Vector3 shakePos = UnityEngine.Random.insideUnitCircle * shakeAmount;
+			transform.position = new Vector3 (transform.position.x + shakePos.x, transform.position.y, transform.position.z);
 			shakeTimer -= Time.deltaTime;
 		} else {
 			setActualPos ();
