@@ -19,7 +19,7 @@ public class CollisionWithGloves : MonoBehaviour {
 	void Start () {
 
 		glovesMesh = GetComponent<MeshCollider> ();
-		TextPlayerPoint.text = string.Empty + playerPoints.ToString ();
+		TextPlayerPoint.text = playerPoints.ToString ();
 		good.enabled = false;
 		congratulations.enabled = false;
 		awsome.enabled = false;
@@ -40,7 +40,7 @@ public class CollisionWithGloves : MonoBehaviour {
 
 			// BallMove reads this value every frame to choose ball speed.
 			playerPoints = playerPoints + 1;
-			TextPlayerPoint.text = string.Empty + playerPoints.ToString();
+			TextPlayerPoint.text = playerPoints.ToString();
 			// The gloves stop colliding for 1.7 s, so further contacts in that window add no
 			// points.
 			StartCoroutine (glovesColliderDelay ());

@@ -20,7 +20,7 @@ public class CollisionWithNetGoal : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		goalImage.enabled = false;
-		TextmissCatch.text = string.Empty + missCatchCounter.ToString ();
+		TextmissCatch.text = missCatchCounter.ToString ();
 	
 	}
 	
@@ -36,7 +36,7 @@ public class CollisionWithNetGoal : MonoBehaviour {
 
 			missCatchCounter = missCatchCounter + 1;
 
-			TextmissCatch.text = string.Empty + missCatchCounter.ToString ();
+			TextmissCatch.text = missCatchCounter.ToString ();
 
 			// Setting the duration restarts the shake; a second goal during a shake just resets it
 			// to 0.1 seconds.
