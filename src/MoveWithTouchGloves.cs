@@ -24,7 +24,6 @@ public class MoveWithTouchGloves : MonoBehaviour {
 
 	IEnumerator Rotation(){
 
-		float postionX = gameObject.transform.position.x;
 		yield return new WaitForSeconds(0.001f);
 	}
 
